@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class HS_Lips : MonoBehaviour {
+
+	void Update () 
+	{
+		if ( Game.button == this.gameObject.name) 
+						if (Game.butt == 1) 
+						{
+								Game.button = null;
+								Game.butt = 0;
+								if (Game.Lips == this.gameObject.name) 
+								{
+										Game.Lips = "lips_1";
+								} 
+								else 
+								{	
+										Game.Lips = this.gameObject.name;
+								}
+						}
+		if ( Game.Lips == this.gameObject.name ) this.renderer.enabled = true;
+		else this.renderer.enabled = false;
+	}
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class HS_Pants : MonoBehaviour {
+
+	void Update () 
+	{
+		if ( Game.button == this.gameObject.name) 
+						if (Game.butt == 1) 
+						{
+								Game.button = null;
+								Game.butt = 0;
+								if (Game.Pants == this.gameObject.name) 
+								{
+										Game.Pants = null;
+								} 
+								else 
+								{	
+										Game.Pants = this.gameObject.name;
+								}
+						}
+		if ( Game.Pants == this.gameObject.name ) this.renderer.enabled = true;
+		else this.renderer.enabled = false;
+	}
+}

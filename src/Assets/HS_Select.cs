@@ -1,0 +1,35 @@
+using UnityEngine;
+
+public class HS_Select : MonoBehaviour 
+{
+	private bool stette = true ;
+	public GameObject acesObj;
+	void Update () 
+	{
+		if (Game.button == this.gameObject.name) 
+		{
+			Game.switch1 = this.gameObject.name ;
+			acesObj.transform.position = new Vector3 (acesObj.transform.position.x, 0 , acesObj.transform.position.z);
+			stette = true;
+		} 
+		else if (Game.switch1 != this.gameObject.name)
+		{ 
+			stette = true ;
+		}
+		if (stette = true) 
+		{
+			if (Game.switch1 == this.gameObject.name) 
+			{
+				gameObject.transform.rotation = Quaternion.Euler(0,0,0); 
+				gameObject.transform.localPosition = new Vector3(0,gameObject.transform.localPosition.y,gameObject.transform.localPosition.z);
+				stette = false;
+			}
+			else
+			{
+				gameObject.transform.rotation = Quaternion.Euler(0,90,0);
+				gameObject.transform.localPosition = new Vector3(-10,gameObject.transform.localPosition.y,gameObject.transform.localPosition.z);
+				stette = false;
+			} 
+		}
+	}
+}

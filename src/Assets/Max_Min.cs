@@ -1,0 +1,55 @@
+using UnityEngine;
+
+public class Max_Min : MonoBehaviour {
+	
+	private int sw;				//1 - увеличиваем, 2 - уменьшаем, 0 - не делаем ничего.
+	private float t;			//Параметр для ф-ии косинус/синус
+	private float angle = 1;	//Размер на предыдущем кадре
+	public float sizeMax = 1;		//Максимальный размер
+	public float sizeMin;		//Минимальный размер
+	
+	void Update () {
+		int name = 0;	
+		if (this.name == Game.button) {
+			
+			if(sw == 0) sw = 2;  
+			name = 1;
+		}
+		
+		if (sw == 2) {
+			t+=20*Time.deltaTime;
+			float y=Mathf.Abs(Mathf.Sin(t))*(-0.15f)+sizeMax; 
+			if(y>angle)
+			{
+				transform.localScale = new Vector3(sizeMin,sizeMin,1);
+				t=0;
+				sw=1;
+			}
+			else
+			{
+				transform.localScale = new Vector3(y,y,1);
+				angle=y;
+			}
+		}
+		else
+		{
+			if(sw == 1 && name!=1)
+			{
+				t+=20*Time.deltaTime;
+				float y=Mathf.Abs(Mathf.Cos(t))*(-0.15f)+sizeMax; 
+				if(y<angle)
+				{
+					transform.localScale = new Vector3(sizeMax,sizeMax,1);
+					t=0;
+					sw=0;
+					angle=1f;	
+				}
+				else
+				{
+					transform.localScale = new Vector3(y,y,1);
+					angle=y;
+				}
+			}
+		}
+	}
+}
