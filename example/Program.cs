@@ -29,6 +29,6 @@ public static class Program
 		Console.WriteLine("the doll shows: " + string.Join(" ", scene.Worn()));
 		Console.WriteLine("sound: {0}; category: {1}; selectObj x: {2:0.##}; acesObj y: {3:0.##}", scene.game.audio.volume == 1 ? "on" : "off",
 			Game.switch1, scene.game.selectObj.transform.position.x, scene.game.acesObj.transform.position.y);
-		Console.WriteLine("can be clicked: " + string.Join(" ", Scene.AllClickable()));
+		Console.WriteLine("can be clicked: " + string.Join(" ", Scene.AllClickable().Select(c => c.name)));
 	}
 }

@@ -75,13 +75,13 @@ public class Scene
 		if (dollScript == typeof(HS_Bikini))
 		{
 			HS_Bikini bikini = (HS_Bikini)item.AddComponent(dollScript);
-			bikini.bikini1 = New(name + "_top", item.transform, 0, 0, typeof(Renderer));
-			bikini.bikini2 = New(name + "_bottom", item.transform, 0, 0, typeof(Renderer));
+			bikini.bikini1 = Part(item, "top");
+			bikini.bikini2 = Part(item, "bottom");
 			doll.Add(bikini.bikini1.renderer);
 			doll.Add(bikini.bikini2.renderer);
 			Hide_Show_D2 shown = icon.AddComponent<Hide_Show_D2>();
-			shown.bikini1 = New(name + "_top", icon.transform, 0, 0, typeof(Renderer));
-			shown.bikini2 = New(name + "_bottom", icon.transform, 0, 0, typeof(Renderer));
+			shown.bikini1 = Part(icon, "top");
+			shown.bikini2 = Part(icon, "bottom");
 			return;
 		}
 		doll.Add(item.AddComponent<Renderer>());
@@ -91,11 +91,11 @@ public class Scene
 		Hide_Show_D_Skin skin = hideShow as Hide_Show_D_Skin;
 		if (skin != null)
 		{
-			skin.hair = New(name + "_hair", icon.transform, 0, 0, typeof(Renderer));
-			skin.eyes = New(name + "_eyes", icon.transform, 0, 0, typeof(Renderer));
-			skin.lips = New(name + "_lips", icon.transform, 0, 0, typeof(Renderer));
-			skin.bikini1 = New(name + "_top", icon.transform, 0, 0, typeof(Renderer));
-			skin.bikini2 = New(name + "_bottom", icon.transform, 0, 0, typeof(Renderer));
+			skin.hair = Part(icon, "hair");
+			skin.eyes = Part(icon, "eyes");
+			skin.lips = Part(icon, "lips");
+			skin.bikini1 = Part(icon, "top");
+			skin.bikini2 = Part(icon, "bottom");
 		}
 	}
 
@@ -108,6 +108,11 @@ public class Scene
 		return obj;
 	}
 
+	static GameObject Part(GameObject owner, string part)
+	{
+		return New(owner.name + "_" + part, owner.transform, 0, 0, typeof(Renderer));
+	}
+
 	static void AddButton(string name, float x, float y)
 	{
 		New(name, null, x, y, typeof(Collider), typeof(Renderer), typeof(Button)).GetComponent<Collider>().size = new Vector3(0.8f, 0.8f, 1);
@@ -116,12 +121,12 @@ public class Scene
 	// The object of that name whose collider is on and on the screen, or null.
 	public static GameObject Clickable(string name)
 	{
-		return UnityEngine.Object.FindObjectsOfType<Collider>().Where(c => c.name == name && c.enabled && OnScreen(c)).Select(c => c.gameObject).FirstOrDefault();
+		return AllClickable().Where(c => c.name == name).Select(c => c.gameObject).FirstOrDefault();
 	}
 
-	public static IEnumerable<string> AllClickable()
+	public static IEnumerable<Collider> AllClickable()
 	{
-		return UnityEngine.Object.FindObjectsOfType<Collider>().Where(c => c.enabled && OnScreen(c)).Select(c => c.name);
+		return UnityEngine.Object.FindObjectsOfType<Collider>().Where(c => c.enabled && OnScreen(c));
 	}
 
 	static bool OnScreen(Component c)
