@@ -202,7 +202,7 @@ public class Jobs
 	[Fact]
 	public void GlidesAdvanceATenthEachLogicTickAt120TicksASecondWhateverTheFrameLength()
 	{
-		foreach (float frame in new[] { 1f / 30, 1f / 240 })
+		foreach (float frame in new[] { 1f / 30, 1f / 240, 1f / 300 })
 		{
 			scene = Start();
 			Input.mousePosition = ScreenPoint(Find<Button>("arrow_btnC_R"));

@@ -70,6 +70,7 @@ public class Game : MonoBehaviour {
 	{
 		ButtonPick(0);
 		ellipsedTime += Time.deltaTime * 1000.0f;
+		if (butt == 1 && ellipsedTime < timeStep) ellipsedTime = timeStep;
 		while (ellipsedTime >= timeStep) {
 			ellipsedTime -= timeStep;
 			UpdateLogic ();
