@@ -65,14 +65,14 @@ public class Game : MonoBehaviour {
 
 	public int FPS = 120;
 	public float timeStep = 1000.0f / 120;
-	private float ellipsedTime;
+	private float elapsedTime;
 	public void Update ()
 	{
 		ButtonPick(0);
-		ellipsedTime += Time.deltaTime * 1000.0f;
-		if (butt == 1 && ellipsedTime < timeStep) ellipsedTime = timeStep;
-		while (ellipsedTime >= timeStep) {
-			ellipsedTime -= timeStep;
+		elapsedTime += Time.deltaTime * 1000.0f;
+		if (butt == 1 && elapsedTime < timeStep) elapsedTime = timeStep;
+		while (elapsedTime >= timeStep) {
+			elapsedTime -= timeStep;
 			UpdateLogic ();
 		}
 	}
@@ -328,11 +328,11 @@ public class Game : MonoBehaviour {
 		}
 	}
 	
-	public static void ButtonPick (int u0)
+	public static void ButtonPick (int phase)
 	{
 		RaycastHit hit;
 		Ray rayTo;
-		if(u0 == 0){
+		if(phase == 0){
 			if(Input.GetMouseButton(0)){
 				rayTo = Camera.main.ScreenPointToRay(new Vector3(Input.mousePosition.x,Input.mousePosition.y,-100));
 				Physics.Raycast(rayTo, out hit);
