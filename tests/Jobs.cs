@@ -19,8 +19,8 @@ public class Jobs
 	{
 		Game.switch1 = "select_accessories";
 		Game.button = null;
-		Game.Click = 0;
-		Game.butt = 0;
+		Game.pressed = 0;
+		Game.clicked = 0;
 		Input.mouseButtons[0] = false;
 		Scene started = Scene.Build();
 		Engine.Frame(Scene.FrameTime);
@@ -56,7 +56,7 @@ public class Jobs
 		Assert.Equal("restart_btn", Game.button);
 		Input.mouseButtons[0] = false;
 		Game.ButtonPick(0);
-		Assert.Equal(1, Game.butt);
+		Assert.Equal(1, Game.clicked);
 		Game.ButtonPick(0);
 		Assert.Null(Game.button);
 

@@ -3,8 +3,8 @@ using UnityEngine;
 public class Game : MonoBehaviour {
 
 	public static string button;
-	public static int Click=0;
-	public static int butt = 0;
+	public static int pressed=0;
+	public static int clicked = 0;
 	public static float x;
 	public static float x1;
 	public static float y1;
@@ -70,7 +70,7 @@ public class Game : MonoBehaviour {
 	{
 		ButtonPick(0);
 		elapsedTime += Time.deltaTime * 1000.0f;
-		if (butt == 1 && elapsedTime < timeStep) elapsedTime = timeStep;
+		if (clicked == 1 && elapsedTime < timeStep) elapsedTime = timeStep;
 		while (elapsedTime >= timeStep) {
 			elapsedTime -= timeStep;
 			UpdateLogic ();
@@ -89,10 +89,10 @@ public class Game : MonoBehaviour {
 		}
 		if(button == "sound_btn")
 		{
-			if(butt == 1)
+			if(clicked == 1)
 			{		
 				button = null;
-				butt = 0;
+				clicked = 0;
 				if(soundPlay)
 				{
 					soundPlay = false;
@@ -105,10 +105,10 @@ public class Game : MonoBehaviour {
 		}
 		else if (button == "restart_btn")
 		{
-			if(butt == 1)
+			if(clicked == 1)
 			{
 				button = null;
-				butt = 0;
+				clicked = 0;
 				//Dressup
 				Acessories = null;
 				Bag = null;
@@ -130,10 +130,10 @@ public class Game : MonoBehaviour {
 		} 
 		else if (button == "arrow_btnC_R") 
 		{
-			if (butt == 1) 
+			if (clicked == 1) 
 			{
 				button = null;
-				butt = 0;
+				clicked = 0;
 				if (!moveX) 
 				{
 					if (selectObj.transform.position.x - 1.7f >= - 21.4f) 
@@ -146,10 +146,10 @@ public class Game : MonoBehaviour {
 		}
 		else if (button == "arrow_btnC_L") 
 		{
-			if (butt == 1) 
+			if (clicked == 1) 
 			{
 				button = null;
-				butt = 0;
+				clicked = 0;
 				if (!moveX) 
 				{
 					if (selectObj.transform.position.x + 1.7f <= 1) 
@@ -162,10 +162,10 @@ public class Game : MonoBehaviour {
 		}
 		else if (button == "arrow_btnA_T") 
 		{
-			if (butt == 1) 
+			if (clicked == 1) 
 			{
 				button = null;
-				butt = 0;
+				clicked = 0;
 				if (!moveY) 
 				{
 					if (acesObj.transform.position.y - stepY >= 0) 
@@ -178,10 +178,10 @@ public class Game : MonoBehaviour {
 		}
 		else if (button == "arrow_btnA_B") 
 		{
-			if (butt == 1) 
+			if (clicked == 1) 
 			{
 				button = null;
-				butt = 0;
+				clicked = 0;
 				if (!moveY) 
 				{
 					if (acesObj.transform.position.y + stepY <= limitY) 
@@ -341,23 +341,23 @@ public class Game : MonoBehaviour {
 					x1 = hit.collider.transform.position.x;
 					y1 = hit.collider.transform.position.y;
 					button = hit.collider.name;
-					if(Click == 0)
+					if(pressed == 0)
 					{
-						Click = 1;
+						pressed = 1;
 					}
 				}
 			}
 			else
 			{
-				if(Click == 1)
+				if(pressed == 1)
 				{
-					butt = 1;
-					Click = 0;
+					clicked = 1;
+					pressed = 0;
 				}
 				else
 				{
 					button=null;
-					butt=0;
+					clicked=0;
 				}
 			}
 		}else{

@@ -8,10 +8,10 @@ public class HS_Bikini : MonoBehaviour
 	void Update () 
 	{
 		if ( Game.button == this.gameObject.name) 
-			if (Game.butt == 1) 
+			if (Game.clicked == 1) 
 			{
 					Game.button = null;
-					Game.butt = 0;
+					Game.clicked = 0;
 					if (Game.Bikini == this.gameObject.name) 
 					{
 							Game.Bikini ="b2";

@@ -5,10 +5,10 @@ public class HS_Leggings : MonoBehaviour {
 	void Update () 
 	{
 		if ( Game.button == this.gameObject.name) 
-						if (Game.butt == 1) 
+						if (Game.clicked == 1) 
 						{
 								Game.button = null;
-								Game.butt = 0;
+								Game.clicked = 0;
 								if (Game.Leggings == this.gameObject.name) 
 								{
 										Game.Leggings = null;
