@@ -28,7 +28,7 @@ public static class Program
 		Console.WriteLine("outfit: " + string.Join(" ", outfit.Select(f => f + "=" + (typeof(Game).GetField(f).GetValue(null) ?? "-"))));
 		Console.WriteLine("the doll shows: " + string.Join(" ", scene.Worn()));
 		Console.WriteLine("sound: {0}; category: {1}; selectObj x: {2:0.##}; acesObj y: {3:0.##}", scene.game.audio.volume == 1 ? "on" : "off",
-			Game.switch1, scene.game.selectObj.transform.position.x, scene.game.acesObj.transform.position.y);
+			Game.category, scene.game.selectObj.transform.position.x, scene.game.acesObj.transform.position.y);
 		Console.WriteLine("can be clicked: " + string.Join(" ", Scene.AllClickable().Select(c => c.name)));
 	}
 }

@@ -17,7 +17,7 @@ public class Jobs
 	// A fresh start of the player: the statics that Game.Start leaves alone get their first values again.
 	static Scene Start()
 	{
-		Game.switch1 = "select_accessories";
+		Game.category = "select_accessories";
 		Game.button = null;
 		Game.pressed = 0;
 		Game.clicked = 0;
@@ -135,7 +135,7 @@ public class Jobs
 		scene.Click("arrow_btnA_B");
 		Assert.Equal(1.7, Y, 3);
 		Choose("select_jacket");
-		Assert.Equal("select_jacket", Game.switch1);
+		Assert.Equal("select_jacket", Game.category);
 		Assert.Equal(0, Y, 3);
 		foreach (HS_Select panel in UnityEngine.Object.FindObjectsOfType<HS_Select>())
 		{

@@ -19,7 +19,7 @@ public class Game : MonoBehaviour {
 	public static float speedX = 0.1f; 
 	public bool moveX = false;
 	public bool moveY = false;
-	public static string switch1 = "select_accessories";
+	public static string category = "select_accessories";
 	//Dressup
 	public static string Acessories;
 	public static string Bag; 
@@ -192,97 +192,97 @@ public class Game : MonoBehaviour {
 				}
 			}
 		}
-		if (switch1 == "select_accessories") 
+		if (category == "select_accessories") 
 		{
 			stepY = 1.7f;
 			limitY = 8.5f;
 			speedY = 0.1f;
 		}
-		else if (switch1 == "select_bag") 
+		else if (category == "select_bag") 
 		{
 			stepY = 0f;
 			limitY = 0;
 			speedY = 0.1f;
 		}
-		else if (switch1 == "select_eyes") 
+		else if (category == "select_eyes") 
 		{
 			stepY = 1.7f;
 			limitY = 8.5f;
 			speedY = 0.1f;
 		}
-		else if (switch1 == "select_jacket") 
+		else if (category == "select_jacket") 
 		{
 			stepY = 2.5f;
 			limitY = 3.5f;
 			speedY = 0.1f;
 		}
-		else if (switch1 == "select_costume") 
+		else if (category == "select_costume") 
 		{
 			stepY = 4.4f;
 			limitY = 9.7f;
 			speedY = 0.1f;
 		}
-		else if (switch1 == "select_dress") 
+		else if (category == "select_dress") 
 		{
 			stepY = 4.4f;
 			limitY = 14.1f;
 			speedY = 0.1f;
 		}
-		else if (switch1 == "select_hair") 
+		else if (category == "select_hair") 
 		{
 			stepY = 4.4f;
 			limitY = 14.1f;
 			speedY = 0.1f;
 		}
-		else if (switch1 == "select_leggings") 
+		else if (category == "select_leggings") 
 		{
 			stepY = 4.4f;
 			limitY = 5.3f;
 			speedY = 0.1f;
 		}
-		else if (switch1 == "select_lips") 
+		else if (category == "select_lips") 
 		{
 			stepY = 1.2f;
 			limitY = 5.7f;
 			speedY = 0.1f;
 		}
-		else if (switch1 == "select_pants") 
+		else if (category == "select_pants") 
 		{
 			stepY = 4.4f;
 			limitY = 9.7f;
 			speedY = 0.1f;
 		}
-		else if (switch1 == "select_shoes") 
+		else if (category == "select_shoes") 
 		{
 			stepY = 1.2f;
 			limitY = 4.5f;
 			speedY = 0.1f;
 		}
-		else if (switch1 == "select_hand") 
+		else if (category == "select_hand") 
 		{
 			stepY = 4.4f;
 			limitY = 9.7f;
 			speedY = 0.1f;
 		}
-		else if (switch1 == "select_stockings") 
+		else if (category == "select_stockings") 
 		{
 			stepY = 0f;
 			limitY = 0f;
 			speedY = 0.1f;
 		}
-		else if (switch1 == "select_top") 
+		else if (category == "select_top") 
 		{
 			stepY = 0f;
 			limitY = 0f;
 			speedY = 0.1f;
 		}
-		else if (switch1 == "select_tshirt") 
+		else if (category == "select_tshirt") 
 		{
 			stepY = 4.4f;
 			limitY = 5.3f;
 			speedY = 0.1f;
 		}
-		else if (switch1 == "select_bikini") 
+		else if (category == "select_bikini") 
 		{
 			stepY = 1.7f;
 			limitY = 1.7f;

@@ -8,17 +8,17 @@ public class HS_Select : MonoBehaviour
 	{
 		if (Game.button == this.gameObject.name) 
 		{
-			Game.switch1 = this.gameObject.name ;
+			Game.category = this.gameObject.name ;
 			acesObj.transform.position = new Vector3 (acesObj.transform.position.x, 0 , acesObj.transform.position.z);
 			stette = true;
 		} 
-		else if (Game.switch1 != this.gameObject.name)
+		else if (Game.category != this.gameObject.name)
 		{ 
 			stette = true ;
 		}
 		if (stette = true) 
 		{
-			if (Game.switch1 == this.gameObject.name) 
+			if (Game.category == this.gameObject.name) 
 			{
 				gameObject.transform.rotation = Quaternion.Euler(0,0,0); 
 				gameObject.transform.localPosition = new Vector3(0,gameObject.transform.localPosition.y,gameObject.transform.localPosition.z);
