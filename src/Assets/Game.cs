@@ -5,9 +5,9 @@ public class Game : MonoBehaviour {
 	public static string button;
 	public static int pressed=0;
 	public static int clicked = 0;
-	public static float x;
-	public static float x1;
-	public static float y1;
+	public static float hitX;
+	public static float buttonX;
+	public static float buttonY;
 	public bool soundPlay = true;
 	public GameObject selectObj;
 	public GameObject acesObj;
@@ -337,9 +337,9 @@ public class Game : MonoBehaviour {
 				rayTo = Camera.main.ScreenPointToRay(new Vector3(Input.mousePosition.x,Input.mousePosition.y,-100));
 				Physics.Raycast(rayTo, out hit);
 				if(hit.collider != null){
-					x = hit.point.x;
-					x1 = hit.collider.transform.position.x;
-					y1 = hit.collider.transform.position.y;
+					hitX = hit.point.x;
+					buttonX = hit.collider.transform.position.x;
+					buttonY = hit.collider.transform.position.y;
 					button = hit.collider.name;
 					if(pressed == 0)
 					{
@@ -363,7 +363,7 @@ public class Game : MonoBehaviour {
 		}else{
 			rayTo = Camera.main.ScreenPointToRay(new Vector3(Input.mousePosition.x,Input.mousePosition.y,-100));
 			Physics.Raycast(rayTo, out hit);
-			x = hit.point.x;
+			hitX = hit.point.x;
 		}
 	}
 }
