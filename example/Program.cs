@@ -24,7 +24,7 @@ public static class Program
 
 	static void Print(Scene scene)
 	{
-		string[] outfit = { "Acessories", "Bag", "Eyes", "Jacket", "Costume", "Dress", "Hair", "Leggings", "Lips", "Pants", "Shoes", "Skin", "Stockings", "Top", "Tshirt", "Bikini" };
+		string[] outfit = { "Accessories", "Bag", "Eyes", "Jacket", "Costume", "Dress", "Hair", "Leggings", "Lips", "Pants", "Shoes", "Skin", "Stockings", "Top", "Tshirt", "Bikini" };
 		Console.WriteLine("outfit: " + string.Join(" ", outfit.Select(f => f + "=" + (typeof(Game).GetField(f).GetValue(null) ?? "-"))));
 		Console.WriteLine("the doll shows: " + string.Join(" ", scene.Worn()));
 		Console.WriteLine("sound: {0}; category: {1}; selectObj x: {2:0.##}; acesObj y: {3:0.##}", scene.game.audio.volume == 1 ? "on" : "off",

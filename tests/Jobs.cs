@@ -108,7 +108,7 @@ public class Jobs
 	[Fact]
 	public void ANewGameAndARestartWearTheDefaultOutfit()
 	{
-		Game.Acessories = "acs_1";
+		Game.Accessories = "acs_1";
 		Game.Eyes = "eyes_2";
 		scene = Start();
 		Assert.Equal(DefaultOutfit, scene.Worn());

@@ -21,7 +21,7 @@ public class Game : MonoBehaviour {
 	public bool moveY = false;
 	public static string category = "select_accessories";
 	//Dressup
-	public static string Acessories;
+	public static string Accessories;
 	public static string Bag; 
 	public static string Eyes = "eyes_1";
 	public static string Jacket;
@@ -40,7 +40,7 @@ public class Game : MonoBehaviour {
 
 	void Start () 
 	{
-		Acessories = null;
+		Accessories = null;
 		Bag = null;
 		Eyes = "eyes_1";
 		Jacket = null;
@@ -110,7 +110,7 @@ public class Game : MonoBehaviour {
 				button = null;
 				clicked = 0;
 				//Dressup
-				Acessories = null;
+				Accessories = null;
 				Bag = null;
 				Eyes = "eyes_1";
 				Jacket = null;

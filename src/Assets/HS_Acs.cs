@@ -9,16 +9,16 @@ public class HS_Acs : MonoBehaviour {
 						{
 								Game.button = null;
 								Game.clicked = 0;
-								if (Game.Acessories == this.gameObject.name) 
+								if (Game.Accessories == this.gameObject.name) 
 								{
-										Game.Acessories = null;
+										Game.Accessories = null;
 								} 
 								else 
 								{	
-										Game.Acessories = this.gameObject.name;
+										Game.Accessories = this.gameObject.name;
 								}
 						}
-		if ( Game.Acessories == this.gameObject.name ) this.renderer.enabled = true;
+		if ( Game.Accessories == this.gameObject.name ) this.renderer.enabled = true;
 		else this.renderer.enabled = false;
 	}
 }
