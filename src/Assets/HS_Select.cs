@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class HS_Select : MonoBehaviour 
 {
-	private bool stette = true ;
+	private bool refresh = true ;
 	public GameObject acesObj;
 	void Update () 
 	{
@@ -10,25 +10,25 @@ public class HS_Select : MonoBehaviour
 		{
 			Game.category = this.gameObject.name ;
 			acesObj.transform.position = new Vector3 (acesObj.transform.position.x, 0 , acesObj.transform.position.z);
-			stette = true;
+			refresh = true;
 		} 
 		else if (Game.category != this.gameObject.name)
 		{ 
-			stette = true ;
+			refresh = true ;
 		}
-		if (stette = true) 
+		if (refresh = true) 
 		{
 			if (Game.category == this.gameObject.name) 
 			{
 				gameObject.transform.rotation = Quaternion.Euler(0,0,0); 
 				gameObject.transform.localPosition = new Vector3(0,gameObject.transform.localPosition.y,gameObject.transform.localPosition.z);
-				stette = false;
+				refresh = false;
 			}
 			else
 			{
 				gameObject.transform.rotation = Quaternion.Euler(0,90,0);
 				gameObject.transform.localPosition = new Vector3(-10,gameObject.transform.localPosition.y,gameObject.transform.localPosition.z);
-				stette = false;
+				refresh = false;
 			} 
 		}
 	}
