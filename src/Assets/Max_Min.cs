@@ -4,22 +4,22 @@ public class Max_Min : MonoBehaviour {
 	
 	private int sw;				//1 - увеличиваем, 2 - уменьшаем, 0 - не делаем ничего.
 	private float t;			//Параметр для ф-ии косинус/синус
-	private float angle = 1;	//Размер на предыдущем кадре
+	private float lastSize = 1;	//Размер на предыдущем кадре
 	public float sizeMax = 1;		//Максимальный размер
 	public float sizeMin;		//Минимальный размер
 	
 	void Update () {
-		int name = 0;	
+		int pressed = 0;	
 		if (this.name == Game.button) {
 			
 			if(sw == 0) sw = 2;  
-			name = 1;
+			pressed = 1;
 		}
 		
 		if (sw == 2) {
 			t+=20*Time.deltaTime;
-			float y=Mathf.Abs(Mathf.Sin(t))*(-0.15f)+sizeMax; 
-			if(y>angle)
+			float size=Mathf.Abs(Mathf.Sin(t))*(-0.15f)+sizeMax; 
+			if(size>lastSize)
 			{
 				transform.localScale = new Vector3(sizeMin,sizeMin,1);
 				t=0;
@@ -27,27 +27,27 @@ public class Max_Min : MonoBehaviour {
 			}
 			else
 			{
-				transform.localScale = new Vector3(y,y,1);
-				angle=y;
+				transform.localScale = new Vector3(size,size,1);
+				lastSize=size;
 			}
 		}
 		else
 		{
-			if(sw == 1 && name!=1)
+			if(sw == 1 && pressed!=1)
 			{
 				t+=20*Time.deltaTime;
-				float y=Mathf.Abs(Mathf.Cos(t))*(-0.15f)+sizeMax; 
-				if(y<angle)
+				float size=Mathf.Abs(Mathf.Cos(t))*(-0.15f)+sizeMax; 
+				if(size<lastSize)
 				{
 					transform.localScale = new Vector3(sizeMax,sizeMax,1);
 					t=0;
 					sw=0;
-					angle=1f;	
+					lastSize=1f;	
 				}
 				else
 				{
-					transform.localScale = new Vector3(y,y,1);
-					angle=y;
+					transform.localScale = new Vector3(size,size,1);
+					lastSize=size;
 				}
 			}
 		}
