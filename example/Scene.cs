@@ -87,8 +87,7 @@ public class Scene
 		doll.Add(item.AddComponent<Renderer>());
 		item.AddComponent(dollScript);
 		icon.AddComponent<Renderer>();
-		Component hideShow = icon.AddComponent(iconScript);
-		Hide_Show_D_Skin skin = hideShow as Hide_Show_D_Skin;
+		Hide_Show_D_Skin skin = icon.AddComponent(iconScript) as Hide_Show_D_Skin;
 		if (skin != null)
 		{
 			skin.hair = Part(icon, "hair");
